@@ -111,6 +111,6 @@ public partial class CN_nite_CompanyVideo : System.Web.UI.Page
     }
     protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
     {
-        Response.Redirect("VideoManage.aspx?Currentpage=" + DropDownList1.SelectedValue);
+        Response.Redirect("CompanyVideo.aspx?Currentpage=" + DropDownList1.SelectedValue);
     }
 }
