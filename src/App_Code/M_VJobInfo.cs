@@ -1,0 +1,7 @@
+namespace ZoomLa.Model
+{
+    public class M_VJobInfo
+    {
+        public string Jendtime { get; set; }
+    }
+}
