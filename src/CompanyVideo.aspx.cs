@@ -26,17 +26,16 @@ public partial class CN_nite_CompanyVideo : System.Web.UI.Page
         }
         if (!IsPostBack)
         {
-            DataTable dt = new DataTable();
             // Bind runs only when the user has at least one video, so with none the pager labels
             // and drop-down keep their markup defaults.
-            dt = bnvi.Select_Where(" UserID=" + buser.GetLogin().UserID, "Vid,VidTitle,Uploadtime", "");
+            DataTable dt = bnvi.Select_Where(" UserID=" + buser.GetLogin().UserID, "Vid,VidTitle,Uploadtime", "");
             if (dt != null && dt.Rows.Count > 0)
             {
                 Bind(dt);
             }
         }
     }
-    private void Bind(DataTable dd)
+    private void Bind(DataTable dt)
     {
         int CurrentPage;
         if (Request.Form["DropDownList1"] != null)
@@ -53,22 +52,19 @@ public partial class CN_nite_CompanyVideo : System.Web.UI.Page
         // Page numbers are 1-based here; 0 or negative falls back to page 1, which is why the
         // first-page link can pass 0.
         if (page <= 0) page = 1;
-        DataTable dd1 = dd;
         PagedDataSource ps = new PagedDataSource();
 
-        ps.DataSource = dd1.DefaultView;
+        ps.DataSource = dt.DefaultView;
         ps.AllowPaging = true;
         ps.PageSize = 10;
         // PagedDataSource takes a 0-based index, so page 3 shows rows 20 to 29.
         ps.CurrentPageIndex = page - 1;
         gvCard.DataSource = ps;
         gvCard.DataBind();
-        Allnum.Text = dd1.DefaultView.Count.ToString();
+        Allnum.Text = dt.DefaultView.Count.ToString();
         int pagecount = ps.PageCount;
-        int currentpagecount = ps.CurrentPageIndex;
         int back = page - 1;
         int next = page + 1;
-        int lastpage = pagecount;
         // On or past the last page the next link points at the last page and is disabled; with 25
         // rows pagecount is 3.
         if (pagecount <= page)
@@ -93,7 +89,7 @@ public partial class CN_nite_CompanyVideo : System.Web.UI.Page
         Toppage.Text = "<a href=?Currentpage=0>首页</a>";
         Nextpage.Text = "<a href=?Currentpage=" + back + ">上一页</a>";
         Downpage.Text = "<a href=?Currentpage=" + next + ">下一页</a>";
-        Endpage.Text = "<a href=?Currentpage=" + lastpage + ">尾页</a>";
+        Endpage.Text = "<a href=?Currentpage=" + pagecount + ">尾页</a>";
         Nowpage.Text = page.ToString();
         PageSize.Text = pagecount.ToString();
         pagess.Text = ps.PageSize.ToString();

@@ -28,9 +28,8 @@ public partial class CN_nite_PersonHouse : System.Web.UI.Page
         if (!IsPostBack)
         {
             userid = buser.GetLogin().UserID;
-            DataTable dt = new DataTable();
             // Rooms are matched by RJob against the jobs this user was invited to in ZL_Vinvite.
-            dt = bvh.Select_Where(" RJob in (select JobID from ZL_Vinvite where UserID=" + userid + ")", " * ", "");
+            DataTable dt = bvh.Select_Where(" RJob in (select JobID from ZL_Vinvite where UserID=" + userid + ")", " * ", "");
             if (dt != null && dt.Rows.Count > 0)
             {
                
@@ -40,7 +39,7 @@ public partial class CN_nite_PersonHouse : System.Web.UI.Page
             }
         }
     }
-    private void Bind(DataTable dd)
+    private void Bind(DataTable dt)
     {
         int CurrentPage;
         if (Request.Form["DropDownList1"] != null)
@@ -55,22 +54,19 @@ public partial class CN_nite_PersonHouse : System.Web.UI.Page
         // A missing or 0 page number becomes page 1, so the first-page link with 0 still lands on
         // page 1.
         if (page <= 0) page = 1;
-        DataTable dd1 = dd;
         PagedDataSource ps = new PagedDataSource();
 
-        ps.DataSource = dd1.DefaultView;
+        ps.DataSource = dt.DefaultView;
         ps.AllowPaging = true;
         ps.PageSize = 10;
         // The shown page number is 1-based and the PagedDataSource index is 0-based.
         ps.CurrentPageIndex = page - 1;
         gvCard.DataSource = ps;
         gvCard.DataBind();
-        Allnum.Text = dd1.DefaultView.Count.ToString();
+        Allnum.Text = dt.DefaultView.Count.ToString();
         int pagecount = ps.PageCount;
-        int currentpagecount = ps.CurrentPageIndex;
         int back = page - 1;
         int next = page + 1;
-        int lastpage = pagecount;
         // A page at or beyond pagecount disables the next link and points it at the last page.
         if (pagecount <= page)
         {
@@ -94,7 +90,7 @@ public partial class CN_nite_PersonHouse : System.Web.UI.Page
         Toppage.Text = "<a href=?Currentpage=0>首页</a>";
         Nextpage.Text = "<a href=?Currentpage=" + back + ">上一页</a>";
         Downpage.Text = "<a href=?Currentpage=" + next + ">下一页</a>";
-        Endpage.Text = "<a href=?Currentpage=" + lastpage + ">尾页</a>";
+        Endpage.Text = "<a href=?Currentpage=" + pagecount + ">尾页</a>";
         Nowpage.Text = page.ToString();
         PageSize.Text = pagecount.ToString();
         pagess.Text = ps.PageSize.ToString();
