@@ -15,7 +15,7 @@ public partial class CN_nite_PersonHouse : System.Web.UI.Page
     B_VideoHouse bvh = new B_VideoHouse();
     protected int userid;
     protected B_User buser = new B_User();
-    B_VJobInfo bvi = new B_VJobInfo();
+    B_VJobInfo bvji = new B_VJobInfo();
     protected void Page_Load(object sender, EventArgs e)
     {
         buser.CheckIsLogin();
@@ -129,7 +129,7 @@ public partial class CN_nite_PersonHouse : System.Web.UI.Page
         {
             // The span starts at the given time and ends at the job's Jendtime; an empty start
             // gives an empty string.
-            return time + " ~ " + bvi.GetSelect(DataConverter.CLng(jid)).Jendtime;
+            return time + " ~ " + bvji.GetSelect(DataConverter.CLng(jid)).Jendtime;
         }
         return "";
     }
